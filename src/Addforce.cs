@@ -1,0 +1,34 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class Addforce : UnityEngine.MonoBehaviour
+{
+    public float thrust;
+
+    public UnityEngine.Rigidbody rb;
+
+    public UnityEngine.Vector3 currentPosition;
+
+    public Addforce()
+    {
+        currentPosition = transform.position;
+    }
+
+    public virtual void Start()
+    {
+        rb = GetComponent<Rigidbody>();
+    }
+
+    public virtual void FixedUpdate()
+    {
+        // Inside FixedUpdate, deltaTime is the fixed step, so thrust 10 at 0.02 adds forward times
+        // 0.2.
+        rb.AddForce(currentPosition + transform.forward * (thrust * Time.deltaTime));
+    }
+
+    public virtual void Main()
+    {
+    }
+}

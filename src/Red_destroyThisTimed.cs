@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+
+[Serializable]
+public class Red_destroyThisTimed : MonoBehaviour
+{
+	public float destroyTime;
+
+	public Red_destroyThisTimed()
+	{
+		destroyTime = 5f;
+	}
+
+	public void Start()
+	{ Object.Destroy(gameObject, destroyTime); }
+
+	public void Update()
+	{
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+/// <summary>
+/// Start and Update are empty, so attaching this changes nothing at runtime.
+/// </summary>
+public class TerraindataText : MonoBehaviour {
+ 
+ 
+ 
+ 	public virtual void Start () {
+ 		
+ 	}
+ 	
+ 	
+ 	 public virtual void Update () {
+ }
+}

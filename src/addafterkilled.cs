@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+/// <summary>
+/// Start and Update are empty, so attaching this changes nothing at runtime.
+/// </summary>
+public class addafterkilled : MonoBehaviour {
+ 	public virtual void Start () {
+ 	}
+ 	
+ 	public virtual void Update () {
+ 	}
+ 	
+ }

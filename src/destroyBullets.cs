@@ -1,0 +1,9 @@
+[System.Serializable]
+public class destroyBullets : UnityEngine.MonoBehaviour {
+    public destroyBullets() {
+    }
+    /// <summary>
+    /// Delay counts from Start and removes the whole GameObject after 3 seconds.
+    /// </summary>
+    public virtual void Start() => UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject, (float)3);
+}

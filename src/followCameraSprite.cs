@@ -1,0 +1,35 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class followCameraSprite : MonoBehaviour
+{
+    #region Fields
+
+    public GameObject FollowingObject;
+
+    public GameObject aspect;
+
+    #endregion
+
+    #region Methods
+
+    /// <summary>
+    /// Puts aspect at the followed object's screen position on every GUI pass.
+    /// </summary>
+    public void OnGUI()
+    {
+        Vector3 vector;
+        vector = Camera.main.WorldToScreenPoint(FollowingObject.transform.position);
+        // Only x and y are copied from the screen point; aspect keeps its own z.
+        Vector3 position = this.aspect.transform.position;
+        position.x = vector.x;
+        this.aspect.transform.position = position;
+        position = this.aspect.transform.position;
+        position.y = vector.y;
+        this.aspect.transform.position = position;
+    }
+
+    #endregion
+}

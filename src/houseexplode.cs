@@ -1,0 +1,43 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class houseexplode : MonoBehaviour
+{
+    #region Fields
+
+    public GameObject bomb;
+
+    public Transform parenter;
+
+    public GameObject wholehouse;
+
+    #endregion
+
+    #region Methods
+
+    public void Start()
+    {
+        return;
+    }
+
+    public void OnTriggerEnter(Collider col)
+    {
+        // Only colliders tagged bomb set off the explosion.
+        if (col.gameObject.tag != "bomb")
+        {
+            return;
+        }
+
+        GameObject gameObject;
+        // The explosion spawns where this trigger stands, before the trigger is destroyed.
+        gameObject = (GameObject)GameObject.Instantiate(bomb, transform.position, transform.rotation);
+        UnityEngine.Object.Destroy(this.gameObject);
+        // wholehouse stays for two seconds after the hit.
+        UnityEngine.Object.Destroy(wholehouse, 2);
+        return;
+    }
+
+    #endregion
+}

@@ -1,0 +1,8 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class jetjs : MonoBehaviour
+{
+}

@@ -1,0 +1,21 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class killerForBackcamera : MonoBehaviour
+{
+    #region Methods
+
+    public void Start()
+    {
+        return;
+    }
+
+    public void Update()
+    {
+        return;
+    }
+
+    #endregion
+}

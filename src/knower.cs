@@ -1,0 +1,86 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class knower : MonoBehaviour
+{
+    #region Fields
+
+    public GameObject target;
+
+    public bool permission;
+
+    public RaycastHit hit;
+
+    public Transform target1;
+
+    public GameObject controlled;
+
+    public Camera camera1;
+
+    public object screenPos;
+
+    public bool targerter;
+
+    public GameObject FollowingObject;
+
+    public GameObject Radar;
+
+    public Transform parentObject;
+
+    public int counter;
+
+    public GameObject Radartheobject;
+
+    #endregion
+
+    #region Methods
+
+    public void Start()
+    {
+        counter = 0;
+        return;
+    }
+
+    public void OnGUI()
+    {
+        GameObject gameObject;
+        movething movething;
+        // counter allows only one radar marker while in sight; Update sets it back to 0 once sight
+        // is lost.
+        if (targerter && counter <= 0)
+        {
+            gameObject = GameObject.Instantiate<GameObject>(Radar);
+            gameObject.transform.parent = parentObject.transform;
+            movething = (movething)gameObject.GetComponent(typeof(movething));
+            Radartheobject = gameObject;
+            // The new marker's Start runs later, so setting the static follow after Instantiate
+            // still reaches it.
+            global::movething.follow = this.transform.gameObject;
+            counter = counter + 1;
+        }
+        return;
+    }
+
+    public void Update()
+    {
+        Vector3 vector;
+        vector = target.transform.position - transform.position;
+        // Sight holds when the first collider along the ray is not tagged Terrain; a miss or a
+        // terrain hit removes the marker.
+        if (Physics.Raycast(transform.position, vector, out hit) && hit.collider.tag != "Terrain")
+        {
+            targerter = true;
+        }
+        else
+        {
+            targerter = false;
+            UnityEngine.Object.Destroy(Radartheobject);
+            counter = 0;
+        }
+        Debug.DrawRay(transform.position, vector, Color.green);
+    }
+
+    #endregion
+}

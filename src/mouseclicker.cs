@@ -1,0 +1,37 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class mouseclicker : MonoBehaviour
+{
+    #region Methods
+
+    public void Start()
+    {
+        return;
+    }
+
+    public void Update()
+    {
+        // Acts only on the frame the left button goes down.
+        if (!Input.GetMouseButtonDown(0))
+        {
+            return;
+        }
+
+        RaycastHit raycastHit;
+        raycastHit = default(RaycastHit);
+        Ray ray;
+        ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+        // Logs the name of the first collider under the pointer; a miss logs nothing.
+        if (Physics.Raycast(ray, out raycastHit))
+        {
+            Debug.Log(raycastHit.collider.name);
+        }
+
+        return;
+    }
+
+    #endregion
+}

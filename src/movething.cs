@@ -1,0 +1,45 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class movething : MonoBehaviour
+{
+    #region Fields
+
+    public static GameObject follow;
+
+    public GameObject constantfollow;
+
+    public static bool teller;
+
+    #endregion
+
+    #region Methods
+
+    public void Start()
+    {
+        // The static follow is read once here, so later changes reach only markers that start
+        // afterwards.
+        if (follow)
+        {
+            constantfollow = follow;
+        }
+    }
+
+    public void Update()
+    {
+        Vector3 vector;
+        // Each frame the marker takes the tracked object's screen x and y, and its z stays as it
+        // was.
+        vector = Camera.main.WorldToScreenPoint(constantfollow.transform.position);
+        Vector3 position = transform.position;
+        position.x = vector.x;
+        transform.position = position;
+        position = transform.position;
+        position.y = vector.y;
+        transform.position = position;
+    }
+
+    #endregion
+}
