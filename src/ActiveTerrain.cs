@@ -53,20 +53,20 @@ public class ActiveTerrain : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Any key other than the four listed falls through to the last scene.
+	/// Any key other than the four listed falls through to the last scene, Enk's.
 	/// </summary>
 	public virtual void load() {
-		if (RuntimeServices.EqualityOperator(terrainer, "Falcon")) {
-			SceneManager.LoadScene("FalconTurf" );
+		if (RuntimeServices.EqualityOperator(terrainer, "Mekan")) {
+			SceneManager.LoadScene("MekanTurf" );
 		}
-		else if (RuntimeServices.EqualityOperator(terrainer, "Raven")) {
-			SceneManager.LoadScene("RavenCurve" );
+		else if (RuntimeServices.EqualityOperator(terrainer, "Leslie")) {
+			SceneManager.LoadScene("LeslieCurve" );
 		}
-		else if (RuntimeServices.EqualityOperator(terrainer, "Heron")) {
-			SceneManager.LoadScene("HeronTurf" );
+		else if (RuntimeServices.EqualityOperator(terrainer, "Carren")) {
+			SceneManager.LoadScene("CarrenTurf" );
 		}
-		else if (RuntimeServices.EqualityOperator(terrainer, "Kestrel")) {
-			SceneManager.LoadScene("KestrelSky" );
+		else if (RuntimeServices.EqualityOperator(terrainer, "Nick")) {
+			SceneManager.LoadScene("NickSky" );
 		}
 		else {
 			SceneManager.LoadScene("Enk-Circuit" );

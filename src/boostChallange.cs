@@ -7,7 +7,7 @@ public class boostChallange : MonoBehaviour {
 	public static int boostnumber;
 	public object currentspeed;
 	public GameObject myButton;
-	public static Camera somehow;
+	public Camera somehow;
     
 	
 /// <summary>

@@ -7,7 +7,7 @@ public class boosterActivator : MonoBehaviour {
 	public static int boostnumber;
 	public object currentspeed;
 	public GameObject myButton;
-	public static Camera somehow;
+	public Camera somehow;
     public Text boostcount;
     public AudioSource clicked;
     
@@ -46,7 +46,7 @@ public virtual void Start () {
     
     
     
-	// This is captured but not read back, since callertwo restores a fixed 150.
+	// Captured here, so callertwo restores this speed after the boost.
 	currentspeed=ConstantSpeed.speed;
 	
 }
@@ -74,9 +74,9 @@ public virtual IEnumerator callertwo()
 	boostcount.text =string.Empty+ boostnumber;
 	ConstantSpeed.speed=400f;
 	BoostQ.boost=true;
-	// The boost lasts 3 seconds, then speed is set to 150 whatever it was before.
+	// The boost lasts 3 seconds, then speed returns to the value captured at Start.
 	yield return new WaitForSeconds(3f);
-	ConstantSpeed.speed=150;
+	ConstantSpeed.speed=(float)currentspeed;
 	BoostQ.boost=false;
 	
 	for(reg=40;reg>0;reg--)

@@ -4,7 +4,7 @@ using System.Collections;
 public class boostgap : MonoBehaviour {
  	public static int boostnumber;
 	public object currentspeed;
-	public static Camera somehow;
+	public Camera somehow;
 	public bool counter = true;
  	
  	/// <summary>

@@ -37,9 +37,10 @@ public virtual void FixedUpdate () {
 			var movementMagnitude = Mathf.Sqrt(movementSqrMagnitude);
 			RaycastHit hitInfo;
 			
-			// Only the snap depends on a Terrain hit. Smoke and destruction follow any step over
-			// the limit, and smoke needs at least one entry.
+			// A Terrain hit snaps the bullet back, leaves smoke and removes the bullet; smoke
+			// needs at least one entry.
 			if (Physics.Raycast (previousPosition, movementThisStep, out hitInfo, movementMagnitude, layerMask.value)) if(hitInfo.collider.tag=="Terrain")
+			{
 				myRigidbody.position = hitInfo.point - (movementThisStep/movementMagnitude) * partialExtent;
 				int randomer=Random.Range(0, smoke.Length);
 			    GameObject instantiatedProjectilese = Instantiate(smoke[randomer],transform.position,Quaternion.identity) as GameObject;
@@ -50,7 +51,7 @@ public virtual void FixedUpdate () {
 			
 			
 			  Destroy(gameObject);
-			
+			}
 		}
 		
 		previousPosition = myRigidbody.position;

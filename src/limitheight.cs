@@ -50,14 +50,14 @@ public class limitheight : MonoBehaviour
 
     public void Update()
     {
-        // Only above 250 in y does the spawner get Spawn and this object go; at exactly 250
+        // Only above 250 in y does the spawner get spawn and this object go; at exactly 250
         // nothing happens.
         if (gameObject.transform.position.y <= 250)
         {
             return;
         }
 
-        prefab.SendMessage("Spawn");
+        prefab.SendMessage("spawn");
         UnityEngine.Object.Destroy(this.gameObject);
         return;
     }

@@ -34,10 +34,6 @@ public class positionchanger : MonoBehaviour
 
     public virtual void Start()
     {
-        // Every race start writes 2 to "unlocker", overwriting the step the reward chain had
-        // reached.
-        PlayerPrefs.SetInt("unlocker", 2);
-        PlayerPrefs.Save();
         // Unknown scene names take the last settings (30 places, 12).
         if (string.Equals(Application.loadedLevelName, "MekanTurf"))
         {
@@ -109,8 +105,8 @@ public class positionchanger : MonoBehaviour
                 yield return new WaitForSeconds((float)(0.5 * 1));
                 Time.timeScale = 0;
                 GameObject sendto = GameObject.Find("timer");
-                // A stored 0 counts as no save. The race points become the first total, and
-                // oldscore/newscore keep their previous values.
+                // A stored 0 counts as no save. The race points become the first total, and both
+                // oldscore and newscore show them.
                 if (PlayerPrefs.GetInt("keepscoredatascore") != 0)
                 {
                     // oldscore is this race's points; newscore is the running total after adding
@@ -124,6 +120,7 @@ public class positionchanger : MonoBehaviour
                 }
                 else
                 {
+                    oldscore = newscore = changepoints.sender;
                     PlayerPrefs.SetInt("keepscoredatascore", changepoints.sender);
                     PlayerPrefs.Save();
                     Debug.Log("Saved data");

@@ -24,13 +24,14 @@ public class positionincircuit : MonoBehaviour
 
     /// <summary>
     /// counter advances before indexing, so target becomes the point after the one entered,
-    /// starting at points[1]. reg is 1 while inside a point trigger.
+    /// starting at points[1]; past the last point counter goes back to 0. reg is 1 while inside a
+    /// point trigger.
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
         if (string.Equals(other.gameObject.tag, "points"))
         {
-            if (counter <= points.Length || reg == 0)
+            if (counter < points.Length - 1)
             {                
                 counter++;
                 target = points[counter].gameObject;
