@@ -120,8 +120,7 @@ namespace UnityEngine
 	{
 		internal static void Move()
 		{
-			foreach (Rigidbody body in Engine.objects.Where(o => !o.destroyed && o.activeInHierarchy)
-				.SelectMany(o => o.parts.OfType<Rigidbody>()).ToList()) body.Move();
+			foreach (Rigidbody body in Object.FindObjectsOfType<Rigidbody>()) body.Move();
 		}
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo) => Raycast(ray.origin, ray.direction, out hitInfo);
@@ -154,8 +153,7 @@ namespace UnityEngine
 		public float fieldOfView = 60;
 
 		/// <summary>The first enabled camera on an active object tagged MainCamera.</summary>
-		public static Camera main => Engine.objects.Where(o => !o.destroyed && o.activeInHierarchy && o.tag == "MainCamera")
-			.Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c && c.enabled);
+		public static Camera main => FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.tag == "MainCamera");
 
 		float Tan => (float)Math.Tan(fieldOfView * Math.PI / 360);
 		float Aspect => (float)Screen.width / Screen.height;

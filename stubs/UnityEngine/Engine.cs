@@ -204,8 +204,7 @@ namespace UnityEngine
 		/// <summary>Trigger enter and exit, and collision enter, from overlapping colliders.</summary>
 		static void Contacts()
 		{
-			List<Collider> all = objects.Where(o => !o.destroyed && o.activeInHierarchy)
-				.SelectMany(o => o.parts.OfType<Collider>()).Where(c => c.enabled).ToList();
+			List<Collider> all = Object.FindObjectsOfType<Collider>().Where(c => c.enabled).ToList();
 			var now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++)
@@ -238,7 +237,7 @@ namespace UnityEngine
 		static void Visibility()
 		{
 			Camera cam = Camera.main;
-			foreach (Renderer r in objects.Where(o => !o.destroyed && o.activeInHierarchy).SelectMany(o => o.parts.OfType<Renderer>()).ToList())
+			foreach (Renderer r in Object.FindObjectsOfType<Renderer>())
 			{
 				Vector3 p = cam ? cam.WorldToScreenPoint(r.transform.position) : Vector3.zero;
 				bool visible = cam && p.z > 0 && p.x >= 0 && p.x <= Screen.width && p.y >= 0 && p.y <= Screen.height;

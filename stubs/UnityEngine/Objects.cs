@@ -36,6 +36,10 @@ namespace UnityEngine
 			t.gameObject.kept = true;
 		}
 
+		/// <summary>The components of a type on every active object, in the order the objects were made.</summary>
+		public static T[] FindObjectsOfType<T>() where T : Object =>
+			Engine.objects.Where(o => !o.destroyed && o.activeInHierarchy).SelectMany(o => o.parts.OfType<T>()).ToArray();
+
 		public static T Instantiate<T>(T original) where T : Object => Clone(original, null, null);
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
 			Clone(original, position, rotation);
