@@ -12,14 +12,14 @@ public class FlightTests : World
 		keepDataForNextscene.passer = plane;
 		GameObject p = Obj("plane", "bullettarget");
 		speed = p.AddComponent<ConstantSpeed>();
-		speed.speeder = Ui<Slider>("speedslider");
+		speed.speeder = Add<Slider>("speedslider");
 		speed.planesound = p.AddComponent<AudioSource>();
 		turn = p.AddComponent<turner>();
 		turn.planesound = speed.planesound;
 		p.AddComponent<Collider>();
 		p.AddComponent<Rigidbody>();
 		var delay = Add<StarterDelay>("starter");
-		delay.timer = Ui<Text>("countdown");
+		delay.timer = Add<Text>("countdown");
 		delay.startsound = delay.gameObject.AddComponent<AudioSource>();
 		delay.endsounds = delay.startsound;
 	}
