@@ -195,7 +195,7 @@ public class RaceTests : World
 		var life = Wired<lifecontroller>("Life");
 		life.mySlider.maxValue = 100;
 		life.mySlider.value = value;
-		foreach (GameObject panel in new[] { life.boom, life.over, life.restart, life.texter.gameObject, life.mainmenu, life.tryagain })
+		foreach (GameObject panel in new[] { life.over, life.restart, life.texter.gameObject, life.mainmenu, life.tryagain })
 			panel.SetActive(false);
 		return life;
 	}
