@@ -82,7 +82,7 @@ public class FlightTests : World
 		yaw.speed = 90;
 		var mover = Add<KeyForwardMover>("mover");
 		var cameras = Add<seitchcamera>("cameras");
-		cameras.switcher = Obj("second camera");
+		cameras.switcher = Obj("second camera", "Untagged", false);
 		var shield = Add<protector>("shield");
 		shield.spark = Obj("spark");
 		Obj("Main Camera", "MainCamera").AddComponent<Camera>();

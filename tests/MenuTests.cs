@@ -85,6 +85,7 @@ public class MenuTests : World
 		Obj("Main Camera", "MainCamera").AddComponent<Camera>();
 		Box(Obj("roam", new Vector3(0, 0, 10)), 2);
 		var roam = Wired<shaker2>("roamitem");
+		roam.wanted.SetActive(false);
 		Input.mousePosition = new Vector3(400, 300, 0);
 		Run(0.5f);
 		Assert.Equal(1, roam.clicker.plays);
@@ -176,7 +177,9 @@ public class MenuTests : World
 		Run(2);
 		Assert.Equal(0, menuSound.volume);
 		Assert.Equal(0, track.volume);
-		Run(2.6f);
+		Run(1.5f);
+		Assert.Equal(0.3f, track.volume, 3);
+		Run(1.1f);
 		Assert.Equal(0.5f, track.volume, 3);
 		var pick = Wired<musictracktoplay>("pick");
 		var bang = Wired<letitplay>("bang");

@@ -178,6 +178,8 @@ public class RaceTests : World
 		var clock = Wired<timer>("timer");
 		var adder = Wired<timeadder>("adder");
 		var switcher = Wired<GUIswitcher>("switcher");
+		adder.plusfive.SetActive(false);
+		switcher.plusfive.SetActive(false);
 		clock.myTimer = 1;
 		clock.Addtime();
 		timeadder.visible = GUIswitcher.visible = true;
