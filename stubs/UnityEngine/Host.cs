@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 
 namespace UnityEngine
 {
-	public enum KeyCode { Space, RightAlt, Mouse0, Mouse1 }
+	public enum KeyCode { RightAlt, Mouse1 }
 
 	public static class Input
 	{
