@@ -135,8 +135,7 @@ namespace UnityEngine
 			hitInfo = default;
 			Vector3 dir = direction.normalized;
 			float best = maxDistance;
-			foreach (Collider c in Engine.objects.Where(o => !o.destroyed && o.activeInHierarchy && (layerMask & (1 << o.layer)) != 0)
-				.SelectMany(o => o.parts.OfType<Collider>()).Where(c => c.enabled))
+			foreach (Collider c in Object.FindObjectsOfType<Collider>().Where(c => c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0))
 			{
 				float t = c.Enter(origin, dir, out Vector3 normal);
 				if (t < 0 || t > best) continue;

@@ -67,9 +67,10 @@ namespace UnityEngine
 			now += Time.deltaTime;
 			Input.NextFrame();
 			Awaken();
-			foreach (MonoBehaviour s in Scripts().Where(s => !s.started && s.enabled && s.gameObject.activeInHierarchy).ToList())
+			foreach (MonoBehaviour s in Scripts())
 			{
-				if (s.destroyed || !s.enabled || !s.gameObject.activeInHierarchy) continue;
+				// Checked as each Start runs, since an earlier Start may disable a script (StarterDelay does).
+				if (s.started || s.destroyed || !s.enabled || !s.gameObject.activeInHierarchy) continue;
 				s.started = true;
 				Call(s, "Start");
 			}

@@ -150,8 +150,8 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value) => Engine.Deliver(this, methodName, new[] { value }, true);
 
 		/// <summary>Active objects only, as the engine's Find.</summary>
-		public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => !o.destroyed && o.activeInHierarchy && o.name == name);
-		public static GameObject FindWithTag(string tag) => Engine.objects.FirstOrDefault(o => !o.destroyed && o.activeInHierarchy && o.tag == tag);
+		public static GameObject Find(string name) => FindObjectsOfType<Transform>().FirstOrDefault(t => t.name == name)?.gameObject;
+		public static GameObject FindWithTag(string tag) => FindObjectsOfType<Transform>().FirstOrDefault(t => t.tag == tag)?.gameObject;
 		public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
 	}
 
