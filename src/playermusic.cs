@@ -47,10 +47,9 @@ public class playermusic : MonoBehaviour {
 			}
 		} else {
 			Destroy(gameObject);
+			yield break;
 		}
 
-		// Destroy waits until the frame ends, so this still runs on a removed copy, but its
-		// coroutine stops at the next yield.
 		Othersound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0;
 
 		yield return new WaitForSeconds(0.5f);

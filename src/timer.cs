@@ -64,6 +64,7 @@ public class timer : MonoBehaviour {
 	public void Addtime (){
 		// Each call adds 10 seconds.
 		myTimer = 10 + myTimer;
+		timeadder.visible = true;
 		Debug.Log("" + myTimer);
 	}
 		public int looper;

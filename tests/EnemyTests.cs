@@ -189,6 +189,11 @@ public class EnemyTests : World
 		rocket.transform.position = new Vector3(50, 0, 0);
 		Box(rocket.gameObject);
 		Box(Obj("wall", new Vector3(50, 0, 10)), 4);
+		var missile = Add<ExplodeOnCollision>("missile");
+		missile.explosionPrefab = Obj("groundblast", new Vector3(0, 900, 0)).transform;
+		missile.transform.position = new Vector3(230, 5, 20);
+		Box(missile.gameObject);
+		Box(Obj("ground", new Vector3(200, 0, 0))).size = new Vector3(200, 2, 200);
 		var house = Wired<houseexplode>("house");
 		Box(house.gameObject, 4, true);
 		house.bomb.transform.position = new Vector3(0, 900, 0);
@@ -196,7 +201,8 @@ public class EnemyTests : World
 		Box(falling);
 		Run(1 / 60f);
 		bullet.transform.position = new Vector3(0, 0, 8);
-		rocket.transform.position = new Vector3(50, 0, 7.9f);
+		rocket.transform.position = new Vector3(51.5f, 1, 7.9f);
+		missile.transform.position = new Vector3(230, 1.2f, 20);
 		falling.transform.position = house.transform.position;
 		Run(1 / 60f);
 		Assert.False(bullet);
@@ -205,6 +211,7 @@ public class EnemyTests : World
 		Transform blast = GameObject.Find("blast(Clone)").transform;
 		Assert.Equal(8, blast.position.z);
 		Assert.Equal(-1, blast.up.z, 3);
+		Assert.Equal(1, GameObject.Find("groundblast(Clone)").transform.up.y, 3);
 		Assert.False(house);
 		Assert.True(GameObject.Find("bomb(Clone)"));
 		Run(2);

@@ -163,6 +163,28 @@ public class MenuTests : World
 	}
 
 	[Fact]
+	public void The_kept_race_music_plays_on_after_a_race_restart()
+	{
+		Obj("bradii").AddComponent<AudioSource>().gameObject.AddComponent<CheckForNewMusic>();
+		Engine.Register("race", () =>
+		{
+			GameObject music = Obj("music");
+			music.AddComponent<AudioSource>();
+			music.AddComponent<playermusic>();
+			music.AddComponent<persistMusic>();
+		});
+		Run(0.6f);
+		Engine.Load("race");
+		Run(6);
+		AudioSource kept = GameObject.Find("music").GetComponent<AudioSource>();
+		Assert.Equal(0.5f, kept.volume, 3);
+		Engine.Load("race");
+		Run(6);
+		Assert.Single(UnityEngine.Object.FindObjectsOfType<playermusic>());
+		Assert.Equal(0.5f, kept.volume, 3);
+	}
+
+	[Fact]
 	public void J4_the_menu_music_fades_out_the_track_fades_in_one_of_two_tracks_plays_and_ready_plays_once()
 	{
 		GameObject bradii = Obj("bradii");

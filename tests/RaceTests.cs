@@ -177,16 +177,14 @@ public class RaceTests : World
 	{
 		var clock = Wired<timer>("timer");
 		var adder = Wired<timeadder>("adder");
-		var switcher = Wired<GUIswitcher>("switcher");
 		adder.plusfive.SetActive(false);
-		switcher.plusfive.SetActive(false);
 		clock.myTimer = 1;
+		Run(1 / 60f);
 		clock.Addtime();
-		timeadder.visible = GUIswitcher.visible = true;
 		Run(0.4f);
-		Assert.True(adder.plusfive.activeSelf && switcher.plusfive.activeSelf);
+		Assert.True(adder.plusfive.activeSelf);
 		Run(0.2f);
-		Assert.False(adder.plusfive.activeSelf || switcher.plusfive.activeSelf);
+		Assert.False(adder.plusfive.activeSelf);
 		Run(2);
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal("8", clock.scorew.text);

@@ -68,13 +68,19 @@ namespace UnityEngine
 	{
 		public ContactPoint[] contacts;
 
-		/// <summary>The contact on the other box nearest this one's centre, facing this one.</summary>
+		/// <summary>
+		/// The contact on the other box nearest this one's centre, with the normal of the face that was
+		/// hit: the axis on which this centre lies furthest out in the other box's half-sizes, toward this.
+		/// </summary>
 		internal Collision(Collider other, Collider self)
 		{
 			Bounds b = other.bounds;
 			Vector3 c = self.bounds.center, lo = b.center - b.extents, hi = b.center + b.extents;
 			var point = new Vector3(Mathf.Clamp(c.x, lo.x, hi.x), Mathf.Clamp(c.y, lo.y, hi.y), Mathf.Clamp(c.z, lo.z, hi.z));
-			Vector3 normal = (c - b.center).normalized;
+			Vector3 d = c - b.center, e = b.extents;
+			float[] outside = { Math.Abs(d.x) / e.x, Math.Abs(d.y) / e.y, Math.Abs(d.z) / e.z };
+			int axis = Array.IndexOf(outside, outside.Max());
+			var normal = new Vector3(axis == 0 ? Math.Sign(d.x) : 0, axis == 1 ? Math.Sign(d.y) : 0, axis == 2 ? Math.Sign(d.z) : 0);
 			contacts = new[] { new ContactPoint { point = point, normal = normal.sqrMagnitude > 0 ? normal : Vector3.up } };
 		}
 	}
