@@ -1,13 +1,12 @@
 // The start: the engine's part and no more. It registers the scenes that a player passes through,
 // loads "choosingplane", then runs the player's input, one command a line:
-//   click OBJECT METHOD   what a UI button does: the method on that object, by SendMessage
+//   click OBJECT METHOD   what a UI button does: the method on that object, by SendMessage,
+//                         refused where the object's Button is not interactable
 //   tilt X                the device's sideways tilt
-//   key NAME              a key press (space, mouse 1, Fire2 ...)
 //   wait SECONDS          frames of 1/60 s
 //   show                  the loaded scene and every active Text and Slider
 using System;
 using System.Globalization;
-using System.Linq;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
@@ -30,15 +29,13 @@ static class Program
 			{
 				case "click" when words.Length == 3:
 					GameObject target = GameObject.Find(words[1]);
-					if (target) target.SendMessage(words[2]);
-					else Console.WriteLine($"no active object {words[1]}");
+					if (!target) Console.WriteLine($"no active object {words[1]}");
+					else if (target.GetComponent<Button>() is Button button && !button.interactable)
+						Console.WriteLine($"{words[1]} is not interactable");
+					else target.SendMessage(words[2]);
 					break;
 				case "tilt" when words.Length == 2:
 					Input.acceleration = new Vector3(float.Parse(words[1]), 0, 0);
-					break;
-				case "key" when words.Length >= 2:
-					Input.Press(string.Join(" ", words.Skip(1)));
-					Engine.Step(1 / 60f);
 					break;
 				case "wait" when words.Length == 2:
 					for (int i = 0; i < Math.Round(float.Parse(words[1]) * 60); i++) Engine.Step(1 / 60f);
@@ -47,7 +44,7 @@ static class Program
 					Show();
 					break;
 				default:
-					Console.WriteLine("commands: click OBJECT METHOD, tilt X, key NAME, wait SECONDS, show");
+					Console.WriteLine("commands: click OBJECT METHOD, tilt X, wait SECONDS, show");
 					break;
 			}
 		}
