@@ -9,8 +9,8 @@ static class Scenes
 	{
 		Engine.Register("choosingplane", ChoosingPlane);
 		Engine.Register("terrainpicker", TerrainPicker);
-		foreach (string race in new[] { "MekanTurf", "LeslieCurve", "CarrenTurf", "NickSky", "Enk-Circuit" })
-			Engine.Register(race, Race);
+		foreach (var (race, field) in new[] { ("MekanTurf", 10), ("LeslieCurve", 15), ("CarrenTurf", 20), ("NickSky", 25), ("Enk-Circuit", 30) })
+			Engine.Register(race, () => Race(field));
 	}
 
 	static GameObject Obj(string name, bool active = true, string tag = "Untagged")
@@ -57,12 +57,14 @@ static class Scenes
 		unlocker.EnkText = Label("EnkText", "locked");
 	}
 
-	/// <summary>Five terrains with captions, the lock, the select button, and the picker.</summary>
+	/// <summary>Five terrains with captions, the lock, the select button with its picker, and the back button.</summary>
 	static void TerrainPicker()
 	{
 		GameObject terrains = Obj("terrains");
 		var next = terrains.AddComponent<TerrainNext>();
-		var picker = terrains.AddComponent<ActiveTerrain>();
+		GameObject select = Obj("select");
+		next.button = select.AddComponent<Button>();
+		var picker = select.AddComponent<ActiveTerrain>();
 		string[] names = { "Mekan", "Leslie", "Carren", "Nick", "Enk" };
 		string[] captions = { "Mekan Turf", "Leslie Curve", "Carren Turf", "Nick Sky", "Enk Circuit" };
 		next.variousTerrains = new GameObject[5];
@@ -74,15 +76,19 @@ static class Scenes
 		}
 		next.nexter = Sound(terrains);
 		next.lockObject = Label("lock", "locked", false).gameObject;
-		next.button = Obj("select").AddComponent<Button>();
 		(picker.one, picker.two, picker.three, picker.four, picker.five) =
 			(next.variousTerrains[0], next.variousTerrains[1], next.variousTerrains[2], next.variousTerrains[3], next.variousTerrains[4]);
 		picker.loading = Label("loading", "Loading...").gameObject;
 		picker.clicked = next.nexter;
+		var back = Obj("back").AddComponent<ActiveTerrain>();
+		(back.loading, back.clicked) = (picker.loading, picker.clicked);
 	}
 
-	/// <summary>A race: the plane, the countdown, the clock, the position, boost, life and one enemy with its pace object.</summary>
-	static void Race()
+	/// <summary>
+	/// A race: the plane, the countdown, the clock, the position, boost, life, and one enemy for each
+	/// place ahead along the route, the first with its pace object and bomb.
+	/// </summary>
+	static void Race(int field)
 	{
 		GameObject plane = Obj("plane", true, "bullettarget");
 		plane.transform.position = new Vector3(0, 150, 0);
@@ -146,11 +152,15 @@ static class Scenes
 		health.boom = Obj("boom", false);
 		health.explosion = health.slowdown = Sound(life);
 
-		GameObject enemy = Obj("enemycontroller");
-		enemy.transform.position = new Vector3(10, 150, 30);
-		enemy.AddComponent<DistanceToEqualizespeeed>();
-		enemy.AddComponent<killControllers>();
-		enemy.AddComponent<spawnBomb>().bomb = Obj("bomb", false);
+		for (int i = 0; i < field; i++)
+		{
+			GameObject enemy = Obj("enemycontroller");
+			enemy.transform.position = new Vector3(10, 150, 30 + 35 * i);
+			enemy.AddComponent<killControllers>();
+			if (i > 0) continue;
+			enemy.AddComponent<DistanceToEqualizespeeed>();
+			enemy.AddComponent<spawnBomb>().bomb = Obj("bomb", false);
+		}
 		var pace = Obj("SphereCon").AddComponent<wayPoints>();
 		pace.transform.position = new Vector3(10, 150, 60);
 		pace.points = new Transform[3];

@@ -96,7 +96,7 @@ public class RaceTests : World
 			GameObject pos = Obj("pos");
 			pos.AddComponent<positionchanger>().pos = pos.AddComponent<Text>();
 			pos.AddComponent<changepoints>();
-			Obj("enemycontroller").AddComponent<killControllers>();
+			for (int i = 0; i < 10; i++) Obj("enemycontroller").AddComponent<killControllers>();
 			Obj("SphereCon");
 			Wired<timer>("timer").myTimer = 999;
 		});
@@ -106,9 +106,14 @@ public class RaceTests : World
 		return GameObject.Find("pos").GetComponent<positionchanger>();
 	}
 
+	/// <summary>Hits with frames between them, more than the 3 s that a killed enemy lasts between place gains.</summary>
 	static void Hits(positionchanger places, int count)
 	{
-		for (int i = 0; i < count; i++) places.gameObject.SendMessage("changed");
+		for (int i = 0; i < count; i++)
+		{
+			places.gameObject.SendMessage("changed");
+			Run(0.7f);
+		}
 	}
 
 	[Fact]
