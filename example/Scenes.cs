@@ -104,7 +104,6 @@ static class Scenes
 		Camera camera = view.AddComponent<Camera>();
 
 		var starter = Obj("starter").AddComponent<StarterDelay>();
-		starter.myTimer = 10;
 		starter.timer = Label("countdown", "");
 		starter.startsound = starter.endsounds = Sound(starter.gameObject);
 

@@ -11,7 +11,7 @@ public class Addforce : UnityEngine.MonoBehaviour
 
     public UnityEngine.Vector3 currentPosition;
 
-    public Addforce()
+    public virtual void Awake()
     {
         currentPosition = transform.position;
     }
@@ -25,7 +25,7 @@ public class Addforce : UnityEngine.MonoBehaviour
     {
         // Inside FixedUpdate, deltaTime is the fixed step, so thrust 10 at 0.02 adds forward times
         // 0.2.
-        rb.AddForce(currentPosition + transform.forward * (thrust * Time.deltaTime));
+        rb.AddForce(transform.forward * (thrust * Time.deltaTime));
     }
 
     public virtual void Main()

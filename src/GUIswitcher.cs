@@ -25,6 +25,7 @@ public class GUIswitcher : MonoBehaviour
 		else
 		{
 			plusfive.gameObject.active = false;
+			StopAllCoroutines();
 		}
 	}
 

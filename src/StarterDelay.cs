@@ -26,7 +26,7 @@ public class StarterDelay : MonoBehaviour
 
 	public StarterDelay()
 	{
-		myTimer = 5f;
+		myTimer = 10f;
 	}
 
 	public IEnumerator Start()

@@ -54,7 +54,8 @@ public class followthepoints : MonoBehaviour
             return;
         }
 
-        // Hitting body3 raises number to 4 and aims at body4.
+        // Hitting body3 raises number to 4 and aims at body4; with no body4 yet it keeps body3.
+        if (!GameObject.Find(RuntimeServices.op_Addition("body", number + 1))) return;
         number = number + 1;
         target = GameObject.Find(RuntimeServices.op_Addition("body", number));
         Quaternion quaternion;

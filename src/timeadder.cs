@@ -17,6 +17,7 @@ public class timeadder : MonoBehaviour {
 		}
 		else {
 			plusfive.gameObject.active = false;
+			StopAllCoroutines();
 		}
 	}
 	 public IEnumerator changer() {

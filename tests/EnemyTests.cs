@@ -91,6 +91,21 @@ public class EnemyTests : World
 	}
 
 	[Fact]
+	public void A_follower_at_the_last_point_keeps_it_until_another_is_made()
+	{
+		GameObject first = Obj("body0", new Vector3(0, 0, 100)), last = Obj("body1", new Vector3(0, 0, 300));
+		Box(first, 40, true);
+		Box(last, 40, true);
+		var follower = Add<followthepoints>("follower");
+		follower.target = first;
+		Box(follower.gameObject);
+		Run(2);
+		Assert.Equal(1, follower.number);
+		Assert.Same(last, follower.target);
+		Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
+	}
+
+	[Fact]
 	public void J16_an_enemy_above_250_is_respawned_by_its_spawner()
 	{
 		var spawner = Add<InsatanciateEnemies>("spawner", "pathfinder");

@@ -29,6 +29,7 @@ public class FlightTests : World
 	{
 		Race("f16");
 		Run(9.9f);
+		Assert.Equal("0", GameObject.Find("countdown").GetComponent<Text>().text);
 		Assert.Equal(0, speed.transform.position.z, 3);
 		Assert.Equal(80, speed.speeder.minValue);
 		Assert.Equal(250, speed.speeder.maxValue);
@@ -60,8 +61,9 @@ public class FlightTests : World
 		var thrust = Add<Addforce>("thrust");
 		thrust.gameObject.AddComponent<Rigidbody>();
 		thrust.thrust = 600;
+		thrust.transform.position = new Vector3(100, 0, 0);
 		Run(2 / 60f);
-		Assert.Contains(Engine.log, l => l.StartsWith("NullReferenceException"));
+		Assert.Empty(Engine.log);
 		foreach (Transform t in new[] { tilt.transform, flight.transform })
 		{
 			Assert.Equal(295, t.localEulerAngles.z, 1);
@@ -73,6 +75,7 @@ public class FlightTests : World
 		Assert.Equal(30, wheel.transform.localEulerAngles.y, 1);
 		Assert.True(wheel.plane.velocity.z > 0);
 		Assert.True(thrust.GetComponent<Rigidbody>().velocity.z > 0.3f);
+		Assert.Equal(0, thrust.GetComponent<Rigidbody>().velocity.x);
 	}
 
 	[Fact]

@@ -175,6 +175,11 @@ namespace UnityEngine
 			return r.handle;
 		}
 
+		internal static void StopRoutines(MonoBehaviour owner)
+		{
+			foreach (Routine r in routines) if (r.owner == owner) r.Finish();
+		}
+
 		internal static void Repeat(MonoBehaviour owner, string name, float time, float rate) =>
 			repeating.Add(new Repeating { owner = owner, name = name, next = now + time, rate = rate });
 		internal static void CancelRepeat(MonoBehaviour owner, string name) =>
@@ -278,7 +283,7 @@ namespace UnityEngine
 				catch (Exception e) { Debug.LogException(e); Finish(); }
 			}
 
-			void Finish() { done = true; handle.done = true; }
+			public void Finish() { done = true; handle.done = true; }
 		}
 
 		class Repeating

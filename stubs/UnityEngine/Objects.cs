@@ -177,6 +177,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartRoutine(this, routine);
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
+		public void StopAllCoroutines() => Engine.StopRoutines(this);
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.Repeat(this, methodName, time, repeatRate);
 		public void CancelInvoke(string methodName) => Engine.CancelRepeat(this, methodName);
 	}
