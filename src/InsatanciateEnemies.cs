@@ -10,7 +10,7 @@ public class InsatanciateEnemies : MonoBehaviour
 
 	public virtual void spawn()
 	{
-		UnityEngine.GameObject gameObject = (UnityEngine.GameObject)Object.Instantiate(enemies, transform.position, transform.rotation);
+		UnityEngine.GameObject gameObject = Instantiate(enemies, transform.position, transform.rotation);
 		// Activating the copy lets an inactive template still spawn live enemies.
 		gameObject.gameObject.active = true;
 	}

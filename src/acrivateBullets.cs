@@ -14,7 +14,7 @@ public class acrivateBullets : MonoBehaviour {
 	/// forward.
 	/// </summary>
 	public virtual void Update () {
-			Rigidbody instantiatedProjectile = Instantiate(bullet,muzzlePoint.position,muzzlePoint.rotation) as Rigidbody; 
+			Rigidbody instantiatedProjectile = Instantiate(bullet,muzzlePoint.position,muzzlePoint.rotation); 
 			instantiatedProjectile.velocity= muzzlePoint.forward* 80;
 }
 }

@@ -5,5 +5,5 @@ public class destroyBullets : UnityEngine.MonoBehaviour {
     /// <summary>
     /// Delay counts from Start and removes the whole GameObject after 3 seconds.
     /// </summary>
-    public virtual void Start() => UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject, (float)3);
+    public virtual void Start() => Destroy(gameObject, 3);
 }

@@ -32,7 +32,7 @@ public class houseexplode : MonoBehaviour
 
         GameObject gameObject;
         // The explosion spawns where this trigger stands, before the trigger is destroyed.
-        gameObject = (GameObject)GameObject.Instantiate(bomb, transform.position, transform.rotation);
+        gameObject = Instantiate(bomb, transform.position, transform.rotation);
         UnityEngine.Object.Destroy(this.gameObject);
         // wholehouse stays for two seconds after the hit.
         UnityEngine.Object.Destroy(wholehouse, 2);

@@ -75,7 +75,7 @@ public class lifecontroller : MonoBehaviour
             theplane = GameObject.Find("plane");
             GameObject smoket;
             // The explosion spawns at the object named plane, with that object's rotation.
-            smoket = (GameObject)GameObject.Instantiate(boom, theplane.gameObject.transform.position, theplane.gameObject.transform.rotation);
+            smoket = Instantiate(boom, theplane.gameObject.transform.position, theplane.gameObject.transform.rotation);
             texter.gameObject.active = true;
             theimage.gameObject.active = true;
             mainmenu.gameObject.active = true;

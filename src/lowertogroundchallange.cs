@@ -43,7 +43,7 @@ public class lowertogroundchallange : MonoBehaviour
                 num = 0;
             }
 
-            slider.value = (float)num;
+            slider.value = num;
         }
         else
         {

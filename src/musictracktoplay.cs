@@ -15,7 +15,7 @@ public class musictracktoplay : MonoBehaviour
         thenumber = UnityEngine.Random.Range(0, 10);
         musictwo.gameObject.active = false;
         musicone.gameObject.active = false;
-        if ((double)thenumber <= (double)5)
+        if (thenumber <= 5)
         {
             musicone.gameObject.active = true;
         }

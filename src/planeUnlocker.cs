@@ -37,50 +37,50 @@ public class planeUnlocker : MonoBehaviour
         score.text = RuntimeServices.op_Addition(string.Empty, fetched.ToString());
         // Strictly greater, so a total of exactly 700 does not unlock. Labels only ever turn
         // green, never back.
-        if ((double)fetched > 700.0)
+        if (fetched > 700)
         {
             F16Text.text = "unlocked";
             F16Text.color = Color.green;
         }
 
-        if ((double)fetched > 1500.0)
+        if (fetched > 1500)
         {
             hawk.text = "unlocked";
             hawk.color = Color.green;
         }
 
-        if ((double)fetched > 2500.0)
+        if (fetched > 2500)
         {
             OspreyText.text = "unlocked";
             OspreyText.color = Color.green;
         }
 
-        if ((double)fetched > 3000.0)
+        if (fetched > 3000)
         {
             killer.text = "unlocked";
             killer.color = Color.green;
         }
 
-        if ((double)fetched > 400.0)
+        if (fetched > 400)
         {
             leslie.text = "unlocked";
             leslie.color = Color.green;
         }
 
-        if ((double)fetched > 1000.0)
+        if (fetched > 1000)
         {
             carren.text = "unlocked";
             carren.color = Color.green;
         }
 
-        if ((double)fetched > 1800.0)
+        if (fetched > 1800)
         {
             nicksky.text = "unlocked";
             nicksky.color = Color.green;
         }
 
         // This is the last check, so the early return skips nothing.
-        if ((double)fetched <= 2800.0) return;
+        if (fetched <= 2800) return;
         EnkText.text = "unlocked";
         EnkText.color = Color.green;
     }

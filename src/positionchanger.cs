@@ -74,7 +74,7 @@ public class positionchanger : MonoBehaviour
     {
         if (position == killerNumber)
         {
-            if ((double)posInt <= 1.0)
+            if (posInt <= 1)
             {
                 GameObject enemycontroller = GameObject.Find("enemycontroller");
                 GameObject enemycontroller2 = GameObject.Find("enemycontroller(Clone)");
@@ -95,14 +95,14 @@ public class positionchanger : MonoBehaviour
                 // WaitForSeconds uses scaled time, so the 0.5 s steps stretch in real time: 0.625
                 // s at 0.8, 1 s at 0.5, about 1.67 s at 0.3.
                 yield return new WaitForSeconds(2f);
-                Time.timeScale = 1 * 1;
-                yield return new WaitForSeconds(((float)(0.5 * 1)));
-                Time.timeScale = (float)(0.8 * 1);
-                yield return new WaitForSeconds(((float)(0.5 * 1)));
-                Time.timeScale = (float)(0.5 * 1);
-                yield return new WaitForSeconds((float)(0.5 * 1));
-                Time.timeScale = (float)(0.3 * 1);
-                yield return new WaitForSeconds((float)(0.5 * 1));
+                Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
+                Time.timeScale = 0.8f;
+                yield return new WaitForSeconds(0.5f);
+                Time.timeScale = 0.5f;
+                yield return new WaitForSeconds(0.5f);
+                Time.timeScale = 0.3f;
+                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 0;
                 GameObject sendto = GameObject.Find("timer");
                 // A stored 0 counts as no save. The race points become the first total, and both
@@ -141,50 +141,50 @@ public class positionchanger : MonoBehaviour
                 // Each tier needs the previous step (0, 2, 4 ... 14) and advances it by 2, so one
                 // race grants at most one unlock. For example, a total of 1600 at step 2 unlocks
                 // the Black Hawk and sets 4.
-                if ((double)highestscore > 700.0 && RuntimeServices.EqualityOperator(fade, 0))
+                if (highestscore > 700 && RuntimeServices.EqualityOperator(fade, 0))
                 {
                     timer.rewardcome = "You have unlocked the f16 fighter Jet";
                     PlayerPrefs.SetInt("unlocker", 2);
                     PlayerPrefs.Save();
                 }
-                else if ((double)highestscore > 1500.0 && RuntimeServices.EqualityOperator(fade, 2))
+                else if (highestscore > 1500 && RuntimeServices.EqualityOperator(fade, 2))
                 {
                     timer.rewardcome = "You have unlocked the Mighty Black Hawk";
                     PlayerPrefs.SetInt("unlocker", 4);
                     PlayerPrefs.Save();
                 }
-                else if ((double)highestscore > 2500.0 && RuntimeServices.EqualityOperator(fade, 4))
+                else if (highestscore > 2500 && RuntimeServices.EqualityOperator(fade, 4))
                 {
                     timer.rewardcome = "You have unlocked the Osprey";
                     PlayerPrefs.SetInt("unlocker", 6);
                     PlayerPrefs.Save();
                 }
-                else if ((double)highestscore > 3000.0 && RuntimeServices.EqualityOperator(fade, 6))
+                else if (highestscore > 3000 && RuntimeServices.EqualityOperator(fade, 6))
                 {
                     timer.rewardcome = "You have unlocked the Ultimate Warship 001";
                     PlayerPrefs.SetInt("unlocker", 8);
                     PlayerPrefs.Save();
                 }
-                else if ((double)highestscore > 400.0 && RuntimeServices.EqualityOperator(fade, 8))
+                else if (highestscore > 400 && RuntimeServices.EqualityOperator(fade, 8))
                 {
                     // The circuit thresholds are lower but are reached only after step 8.
                     timer.rewardcome = "You have unlocked the Leslie Curve";
                     PlayerPrefs.SetInt("unlocker", 10);
                     PlayerPrefs.Save();
                 }
-                else if ((double)highestscore > 1000.0 && RuntimeServices.EqualityOperator(fade, 10))
+                else if (highestscore > 1000 && RuntimeServices.EqualityOperator(fade, 10))
                 {
                     timer.rewardcome = "You have unlocked the Carren Turf";
                     PlayerPrefs.SetInt("unlocker", 12);
                     PlayerPrefs.Save();
                 }
-                else if ((double)highestscore > 1800.0 && RuntimeServices.EqualityOperator(fade, 12))
+                else if (highestscore > 1800 && RuntimeServices.EqualityOperator(fade, 12))
                 {
                     timer.rewardcome = "You have unlocked the NickSky";
                     PlayerPrefs.SetInt("unlocker", 14);
                     PlayerPrefs.Save();
                 }
-                else if ((double)highestscore > 2800.0 && RuntimeServices.EqualityOperator(fade, 14))
+                else if (highestscore > 2800 && RuntimeServices.EqualityOperator(fade, 14))
                 {
                     timer.rewardcome = "You have unlocked the ENK Circuit";
                     PlayerPrefs.SetInt("unlocker", 16);
@@ -197,7 +197,7 @@ public class positionchanger : MonoBehaviour
 
                 sendto.SendMessage("endgame");
                 // Scaled wait: with timeScale at 0, it completes only after the scale is raised.
-                yield return new WaitForSeconds((float)(1 * 1));
+                yield return new WaitForSeconds(1);
                 timer.scorecome = oldscore;
                 timer.totalscorecome = newscore;
             }

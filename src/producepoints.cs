@@ -21,8 +21,8 @@ public class producepoints : MonoBehaviour
     /// </summary>
     public virtual void callspawn()
     {
-        var go = ((GameObject)Instantiate(thebody, transform.position + UnityEngine.Random.insideUnitSphere * 15f,
-            Quaternion.identity));
+        var go = Instantiate(thebody, transform.position + UnityEngine.Random.insideUnitSphere * 15f,
+            Quaternion.identity);
         go.gameObject.name = RuntimeServices.op_Addition("body", number);
         Destroy(go, 5);
         number++;
