@@ -16,17 +16,17 @@ public class DistanceToEqualizespeeed : MonoBehaviour {
 	public virtual void Update () {
 		// Looked up every frame rather than cached in Start.
 		prefab = GameObject.Find("SphereCon");
-		float distCamTarget = (us.position - gameObject.transform.position).magnitude;
+		float distanceToPlane = (us.position - gameObject.transform.position).magnitude;
 		currentspeed = (int)ConstantSpeed.speed;
-		float nextwp = 0;
+		float catchUpSpeed = 0;
 		// Within 320 units and not refused, the target gets 25 above the current speed, e.g. 150
 		// becomes 175; otherwise a fixed 150.
-		if ((distCamTarget < 320 && !perm))
+		if ((distanceToPlane < 320 && !perm))
 		{
-			nextwp = ConstantSpeed.speed+25;
+			catchUpSpeed = ConstantSpeed.speed+25;
 			wayPoints.looker = true;
-			wayPoints.limiter=(int)nextwp;
-			prefab.SendMessage("thespeed",nextwp);
+			wayPoints.limiter=(int)catchUpSpeed;
+			prefab.SendMessage("thespeed",catchUpSpeed);
 			
 		}
 		else

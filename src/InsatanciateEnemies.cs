@@ -10,9 +10,9 @@ public class InsatanciateEnemies : MonoBehaviour
 
 	public virtual void spawn()
 	{
-		UnityEngine.GameObject gameObject = Instantiate(enemies, transform.position, transform.rotation);
+		GameObject enemy = Instantiate(enemies, transform.position, transform.rotation);
 		// Activating the copy lets an inactive template still spawn live enemies.
-		gameObject.gameObject.active = true;
+		enemy.gameObject.active = true;
 	}
 
 	public void Main()

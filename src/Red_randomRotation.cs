@@ -19,10 +19,10 @@ public class Red_randomRotation : MonoBehaviour
 
 	public void Start()
 	{
-		float num = UnityEngine.Random.Range(-rotationMaxX, rotationMaxX);
-		float num2 = UnityEngine.Random.Range(-rotationMaxY, rotationMaxY);
-		float num3 = UnityEngine.Random.Range(-rotationMaxZ, rotationMaxZ);
-		transform.Rotate(num, num2, num3);
+		float x = UnityEngine.Random.Range(-rotationMaxX, rotationMaxX);
+		float y = UnityEngine.Random.Range(-rotationMaxY, rotationMaxY);
+		float z = UnityEngine.Random.Range(-rotationMaxZ, rotationMaxZ);
+		transform.Rotate(x, y, z);
 	}
 
 	public void Main()

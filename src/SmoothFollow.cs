@@ -22,7 +22,7 @@ public class SmoothFollow : MonoBehaviour {
 		// Early out if we don't have a target
 		if (!target)
 		return;
-		float wantedRotationAngele = target.eulerAngles.y ;
+		float wantedRotationAngle = target.eulerAngles.y ;
 		
 		
 		float wantedHeight = target.position.y + height;
@@ -31,7 +31,7 @@ public class SmoothFollow : MonoBehaviour {
 		float currentHeight = transform.position.y;
 		
 		// At 60 fps with rotationDamping 3, the angle closes 5% of the gap per frame.
-		currentRotationAngle = Mathf.LerpAngle (currentRotationAngle, wantedRotationAngele, rotationDamping*Time.deltaTime);
+		currentRotationAngle = Mathf.LerpAngle (currentRotationAngle, wantedRotationAngle, rotationDamping*Time.deltaTime);
 		
 		currentHeight = Mathf.Lerp (currentHeight, wantedHeight, heightDamping*Time.deltaTime);
 		Quaternion currentRotation = Quaternion.Euler(0,currentRotationAngle,0);
@@ -41,9 +41,8 @@ public class SmoothFollow : MonoBehaviour {
 		transform.position -= currentRotation*Vector3.forward*distance;
 		
 		
-		float v = currentHeight;
 		Vector3 position = transform.position;
-		position.y = v;
+		position.y = currentHeight;
 		transform.position = position;
 		transform.LookAt(target);
 		

@@ -16,8 +16,8 @@ public class TagChanger : MonoBehaviour
 	public IEnumerator Start()
 	{
 		// Integer Range excludes the max, so the wait is one or two seconds.
-		int randomm = UnityEngine.Random.Range(1, 3);
-		yield return new WaitForSeconds(randomm);
+		int seconds = UnityEngine.Random.Range(1, 3);
+		yield return new WaitForSeconds(seconds);
 		staller();
 	}
 
@@ -28,15 +28,15 @@ public class TagChanger : MonoBehaviour
 	public void staller()
 	{
 		// This gives 0 to 2, and 0 falls to the else, so three is tagged twice as often.
-		int num = UnityEngine.Random.Range(0, 3);
-		if (num == 1)
+		int choice = UnityEngine.Random.Range(0, 3);
+		if (choice == 1)
 		{
 			one.tag = "wapi";
 			two.tag = "Untagged";
 			three.tag = "Untagged";
 			StartCoroutine_Auto(Start());
 		}
-		else if (num == 2)
+		else if (choice == 2)
 		{
 			one.tag = "Untagged";
 			two.tag = "wapi";

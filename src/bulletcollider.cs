@@ -17,7 +17,7 @@ public class bulletcollider : MonoBehaviour {
  	
  	if(col.gameObject.tag=="bullettarget")
     {
-        GameObject instantiatedProjectilese = Instantiate(explosionPrefab,transform.position,Quaternion.identity);
+        Instantiate(explosionPrefab,transform.position,Quaternion.identity);
         Destroy(gameObject);
     }
    

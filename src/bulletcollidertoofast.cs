@@ -43,7 +43,7 @@ public virtual void FixedUpdate () {
 			{
 				myRigidbody.position = hitInfo.point - (movementThisStep/movementMagnitude) * partialExtent;
 				int randomer=Random.Range(0, smoke.Length);
-			    GameObject instantiatedProjectilese = Instantiate(smoke[randomer],transform.position,Quaternion.identity);
+			    Instantiate(smoke[randomer],transform.position,Quaternion.identity);
 				Debug.Log("hit terrain");
 			
 		  

@@ -20,14 +20,13 @@ public class followCameraSprite : MonoBehaviour
     /// </summary>
     public void OnGUI()
     {
-        Vector3 vector;
-        vector = Camera.main.WorldToScreenPoint(FollowingObject.transform.position);
+        Vector3 screenPoint = Camera.main.WorldToScreenPoint(FollowingObject.transform.position);
         // Only x and y are copied from the screen point; aspect keeps its own z.
         Vector3 position = this.aspect.transform.position;
-        position.x = vector.x;
+        position.x = screenPoint.x;
         this.aspect.transform.position = position;
         position = this.aspect.transform.position;
-        position.y = vector.y;
+        position.y = screenPoint.y;
         this.aspect.transform.position = position;
     }
 

@@ -37,10 +37,9 @@ public class followthepoints : MonoBehaviour
 
     public void Update()
     {
-        Quaternion quaternion;
-        quaternion = Quaternion.LookRotation(target.transform.position - transform.position);
+        Quaternion lookRotation = Quaternion.LookRotation(target.transform.position - transform.position);
         // Slerp clamps t to 1, so a damping of 100 snaps straight to the look rotation.
-        transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, rotationDamping);
+        transform.rotation = Quaternion.Slerp(transform.rotation, lookRotation, rotationDamping);
         // Moves 10 units along local z every frame.
         this.gameObject.transform.Translate(0, 0, 10);
     }
@@ -58,9 +57,8 @@ public class followthepoints : MonoBehaviour
         if (!GameObject.Find(RuntimeServices.op_Addition("body", number + 1))) return;
         number = number + 1;
         target = GameObject.Find(RuntimeServices.op_Addition("body", number));
-        Quaternion quaternion;
-        quaternion = Quaternion.LookRotation(target.transform.position - transform.position);
-        transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * rotationDamping);
+        Quaternion lookRotation = Quaternion.LookRotation(target.transform.position - transform.position);
+        transform.rotation = Quaternion.Slerp(transform.rotation, lookRotation, Time.deltaTime * rotationDamping);
         return;
     }
 

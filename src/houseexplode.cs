@@ -30,10 +30,9 @@ public class houseexplode : MonoBehaviour
             return;
         }
 
-        GameObject gameObject;
         // The explosion spawns where this trigger stands, before the trigger is destroyed.
-        gameObject = Instantiate(bomb, transform.position, transform.rotation);
-        UnityEngine.Object.Destroy(this.gameObject);
+        Instantiate(bomb, transform.position, transform.rotation);
+        UnityEngine.Object.Destroy(gameObject);
         // wholehouse stays for two seconds after the hit.
         UnityEngine.Object.Destroy(wholehouse, 2);
         return;

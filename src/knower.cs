@@ -45,19 +45,16 @@ public class knower : MonoBehaviour
 
     public void OnGUI()
     {
-        GameObject gameObject;
-        movething movething;
         // counter allows only one radar marker while in sight; Update sets it back to 0 once sight
         // is lost.
         if (targerter && counter <= 0)
         {
-            gameObject = GameObject.Instantiate<GameObject>(Radar);
-            gameObject.transform.parent = parentObject.transform;
-            movething = (movething)gameObject.GetComponent(typeof(movething));
-            Radartheobject = gameObject;
+            GameObject marker = Instantiate(Radar);
+            marker.transform.parent = parentObject.transform;
+            Radartheobject = marker;
             // The new marker's Start runs later, so setting the static follow after Instantiate
             // still reaches it.
-            global::movething.follow = this.transform.gameObject;
+            movething.follow = gameObject;
             counter = counter + 1;
         }
         return;
@@ -65,11 +62,10 @@ public class knower : MonoBehaviour
 
     public void Update()
     {
-        Vector3 vector;
-        vector = target.transform.position - transform.position;
+        Vector3 toTarget = target.transform.position - transform.position;
         // Sight holds when the first collider along the ray is not tagged Terrain; a miss or a
         // terrain hit removes the marker.
-        if (Physics.Raycast(transform.position, vector, out hit) && hit.collider.tag != "Terrain")
+        if (Physics.Raycast(transform.position, toTarget, out hit) && hit.collider.tag != "Terrain")
         {
             targerter = true;
         }
@@ -79,7 +75,7 @@ public class knower : MonoBehaviour
             UnityEngine.Object.Destroy(Radartheobject);
             counter = 0;
         }
-        Debug.DrawRay(transform.position, vector, Color.green);
+        Debug.DrawRay(transform.position, toTarget, Color.green);
     }
 
     #endregion

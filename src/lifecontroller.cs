@@ -71,11 +71,9 @@ public class lifecontroller : MonoBehaviour
             // appear.
             Time.timeScale = 0f;
             explosion.Play();
-            GameObject theplane;
-            theplane = GameObject.Find("plane");
-            GameObject smoket;
+            GameObject theplane = GameObject.Find("plane");
             // The explosion spawns at the object named plane, with that object's rotation.
-            smoket = Instantiate(boom, theplane.gameObject.transform.position, theplane.gameObject.transform.rotation);
+            Instantiate(boom, theplane.gameObject.transform.position, theplane.gameObject.transform.rotation);
             texter.gameObject.active = true;
             theimage.gameObject.active = true;
             mainmenu.gameObject.active = true;

@@ -29,21 +29,18 @@ public class lowertogroundchallange : MonoBehaviour
 
     public void Update()
     {
-        int num;
         // Below 118 in y, the slider shows whole seconds left; 12.7 seconds left shows 12.
         if (theplane.gameObject.transform.position.y < 118)
         {
             slider.gameObject.active = true;
-            int num2;
-            num2 = (int)(endTime - Time.time);
-            num = num2;
+            int secondsLeft = (int)(endTime - Time.time);
             // Once time runs out, negative remainders are held at 0.
-            if (num2 < 0)
+            if (secondsLeft < 0)
             {
-                num = 0;
+                secondsLeft = 0;
             }
 
-            slider.value = num;
+            slider.value = secondsLeft;
         }
         else
         {

@@ -21,9 +21,7 @@ public class mouseclicker : MonoBehaviour
         }
 
         RaycastHit raycastHit;
-        raycastHit = default(RaycastHit);
-        Ray ray;
-        ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+        Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
         // Logs the name of the first collider under the pointer; a miss logs nothing.
         if (Physics.Raycast(ray, out raycastHit))
         {

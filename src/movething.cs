@@ -29,15 +29,14 @@ public class movething : MonoBehaviour
 
     public void Update()
     {
-        Vector3 vector;
         // Each frame the marker takes the tracked object's screen x and y, and its z stays as it
         // was.
-        vector = Camera.main.WorldToScreenPoint(constantfollow.transform.position);
+        Vector3 screenPoint = Camera.main.WorldToScreenPoint(constantfollow.transform.position);
         Vector3 position = transform.position;
-        position.x = vector.x;
+        position.x = screenPoint.x;
         transform.position = position;
         position = transform.position;
-        position.y = vector.y;
+        position.y = screenPoint.y;
         transform.position = position;
     }
 

@@ -17,7 +17,7 @@ public GameObject smoke;
 	   // killer is static, so one flag set elsewhere arms every radar instance; it is cleared
 	   // right after any "enemy2" hit.
 	   if (killer == true) {
-   var smo = Instantiate (smoke, transform.position, Quaternion.identity);	 
+   Instantiate (smoke, transform.position, Quaternion.identity);	 
 		   Destroy (GameObject.Find ("enemy 1"));
 		   objects = Toa;
 	   }

@@ -15,7 +15,7 @@ public GameObject smoke;
    if (Physics.Raycast (transform.position, transform.forward *5, out hit, 1000.0f)) {
    if (hit.collider.tag=="enemy") {
    	if (killer == true) {
-   	var smo = Instantiate (smoke, transform.position, Quaternion.identity);
+   	Instantiate (smoke, transform.position, Quaternion.identity);
        Destroy (GameObject.Find ("enemy"));
    	}
    // Static flag shared by all instances; any "enemy" hit disarms it.

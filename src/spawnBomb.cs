@@ -14,7 +14,7 @@ public class spawnBomb : MonoBehaviour {
 					position.z = this.transform.position.z;
 			position.x = this.transform.position.x;
 		position.y = prey.transform.position.y;
-		var clones = Instantiate (bomb, position, transform.rotation);
+		Instantiate (bomb, position, transform.rotation);
 	}
 	public void Start () {
 	// Requires an object named "plane" when Start runs.

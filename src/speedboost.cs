@@ -35,7 +35,7 @@ public class speedboost : MonoBehaviour {
 		 i++;
 		 Debug.Log("Boost is at" + boosterActivator.boostnumber);
 		  boosterActivator.boostnumber = i;
-	 var clone = Instantiate (booster, spawnpoints[(int)random].transform.position, spawnpoints[(int)random].transform.rotation);
+	 Instantiate (booster, spawnpoints[(int)random].transform.position, spawnpoints[(int)random].transform.rotation);
 		 
      regulator++;
 	}

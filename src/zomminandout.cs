@@ -26,9 +26,9 @@ public class zomminandout : MonoBehaviour
             else
             {
                 // One step is always 200 units; for example, a z of 517 becomes 317.
-                float y = cameraactive.transform.position.z - 200;
+                float z = cameraactive.transform.position.z - 200;
                 Vector3 pos = cameraactive.transform.position;
-                float _z_ = pos.z = y;
+                pos.z = z;
                 cameraactive.transform.position = pos;
             }
         }
@@ -37,7 +37,7 @@ public class zomminandout : MonoBehaviour
             // Above 5917 the same z is written back, so the position does not change.
             float z = cameraactive.transform.position.z;
             Vector3 pos1 = cameraactive.transform.position;
-            float _z_1 = pos1.z = z;
+            pos1.z = z;
             cameraactive.transform.position = pos1;
         }
     }
@@ -57,9 +57,9 @@ public class zomminandout : MonoBehaviour
             {
                 // The upper check only tests the value before the step, so a z just under 5917 can
                 // end up to 200 above it.
-                float y = cameraactive.transform.position.z + 200;
+                float z = cameraactive.transform.position.z + 200;
                 Vector3 pos = cameraactive.transform.position;
-                float _z_ = pos.z = y;
+                pos.z = z;
                 cameraactive.transform.position = pos;
             }
         }
@@ -67,7 +67,7 @@ public class zomminandout : MonoBehaviour
         {
             float z = cameraactive.transform.position.z;
             Vector3 pos1 = cameraactive.transform.position;
-            float _z_1 = pos1.z = z;
+            pos1.z = z;
             cameraactive.transform.position = pos1;
         }
     }
@@ -86,9 +86,9 @@ public class zomminandout : MonoBehaviour
             else
             {
                 // Zooming in lowers y by 200, bringing the camera closer to the scene.
-                float i = cameraactive.transform.position.y - 200;
+                float y = cameraactive.transform.position.y - 200;
                 Vector3 pos = cameraactive.transform.position;
-                float _y_ = pos.y = i;
+                pos.y = y;
                 cameraactive.transform.position = pos;
             }
         }
@@ -96,7 +96,7 @@ public class zomminandout : MonoBehaviour
         {
             float y = cameraactive.transform.position.y;
             Vector3 pos1 = cameraactive.transform.position;
-            float _y_1 = pos1.y = y;
+            pos1.y = y;
             cameraactive.transform.position = pos1;
         }
     }
@@ -115,9 +115,9 @@ public class zomminandout : MonoBehaviour
             {
                 // The step is checked against 4290 only before it is applied, so y can end up to
                 // 200 above that limit.
-                float i = cameraactive.transform.position.y + 200;
+                float y = cameraactive.transform.position.y + 200;
                 Vector3 pos = cameraactive.transform.position;
-                float _y_ = pos.y = i;
+                pos.y = y;
                 cameraactive.transform.position = pos;
             }
         }
@@ -125,7 +125,7 @@ public class zomminandout : MonoBehaviour
         {
             float y = cameraactive.transform.position.y;
             Vector3 pos1 = cameraactive.transform.position;
-            float _y_1 = pos1.y = y;
+            pos1.y = y;
             cameraactive.transform.position = pos1;
         }
     }
@@ -142,9 +142,9 @@ public class zomminandout : MonoBehaviour
             }
             else
             {
-                float i = cameraactive.transform.position.x - 200;
+                float x = cameraactive.transform.position.x - 200;
                 Vector3 pos = cameraactive.transform.position;
-                float _x_ = pos.x = i;
+                pos.x = x;
                 cameraactive.transform.position = pos;
             }
         }
@@ -152,7 +152,7 @@ public class zomminandout : MonoBehaviour
         {
             float x = cameraactive.transform.position.x;
             Vector3 pos1 = cameraactive.transform.position;
-            float _x_1 = pos1.x = x;
+            pos1.x = x;
             cameraactive.transform.position = pos1;
         }
     }
@@ -171,9 +171,9 @@ public class zomminandout : MonoBehaviour
             {
                 // As with the other axes, x is checked against 5085 only before the 200 step is
                 // added.
-                float i = cameraactive.transform.position.x + 200;
+                float x = cameraactive.transform.position.x + 200;
                 Vector3 pos = cameraactive.transform.position;
-                float _x_ = pos.x = i;
+                pos.x = x;
                 cameraactive.transform.position = pos;
             }
         }
@@ -181,7 +181,7 @@ public class zomminandout : MonoBehaviour
         {
             float x = cameraactive.transform.position.x;
             Vector3 pos1 = cameraactive.transform.position;
-            float _x_1 = pos1.x = x;
+            pos1.x = x;
             cameraactive.transform.position = pos1;
         }
     }
