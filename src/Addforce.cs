@@ -3,13 +3,13 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public class Addforce : UnityEngine.MonoBehaviour
+public class Addforce : MonoBehaviour
 {
     public float thrust;
 
-    public UnityEngine.Rigidbody rb;
+    public Rigidbody rb;
 
-    public UnityEngine.Vector3 currentPosition;
+    public Vector3 currentPosition;
 
     public virtual void Awake()
     {

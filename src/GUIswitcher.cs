@@ -20,7 +20,7 @@ public class GUIswitcher : MonoBehaviour
 		if (visible)
 		{
 			plusfive.gameObject.active = true;
-			StartCoroutine_Auto(changer());
+			StartCoroutine(changer());
 		}
 		else
 		{
@@ -33,15 +33,9 @@ public class GUIswitcher : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.5f);
 		visible = false;
-		yield break;
 	}
 
 	public void Main()
 	{
-	}
-
-	static GUIswitcher()
-	{
-		visible = false;
 	}
 }

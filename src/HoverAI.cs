@@ -11,11 +11,11 @@ public class HoverAI : MonoBehaviour
 	{
 		// The target is picked once from the tag, so later tag changes do not retarget.
 		if (gameObject.tag == "frontenemies")
-		{ target = UnityEngine.GameObject.Find("plane").transform; }
+		{ target = GameObject.Find("plane").transform; }
 		else if (gameObject.tag == "enemy")
-		{ target = UnityEngine.GameObject.Find("Cube 3").transform; }
+		{ target = GameObject.Find("Cube 3").transform; }
 		else
-		{ target = UnityEngine.GameObject.Find("Cube 2").transform; }
+		{ target = GameObject.Find("Cube 2").transform; }
 	}
 
 	public void Update()

@@ -1,13 +1,12 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 
 [Serializable]
 public class KillAllenemies : MonoBehaviour
 {
 	public void killerEnemy()
-	{ Object.Destroy(gameObject, 1); }
+	{ Destroy(gameObject, 1); }
 
 	public void Main()
 	{

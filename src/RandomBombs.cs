@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Boo.Lang.Runtime;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 
 [Serializable]
@@ -24,7 +23,7 @@ public class RandomBombs : MonoBehaviour
 
 	public int timekepper;
 
-	public IEnumerator OnTriggerEnter(UnityEngine.Collider other)
+	public IEnumerator OnTriggerEnter(Collider other)
 	{
 		if (other.gameObject.name == "plane")
 		{
@@ -48,7 +47,7 @@ public class RandomBombs : MonoBehaviour
 				ConstantSpeed.speed = RuntimeServices.UnboxSingle(previousspeed);
 				SpeedSlider.value = RuntimeServices.UnboxSingle(previousspeed);
 				mains.SendMessage("allow");
-				Object.Destroy(gameObject, 3);
+				Destroy(gameObject, 3);
 				counter++;
 			}
 		}
@@ -56,11 +55,11 @@ public class RandomBombs : MonoBehaviour
 
 	public IEnumerator Main()
 	{
-		mains = UnityEngine.GameObject.Find("enemycontroller(Clone)");
-		life = UnityEngine.GameObject.Find("Life");
+		mains = GameObject.Find("enemycontroller(Clone)");
+		life = GameObject.Find("Life");
 		yield return new WaitForSeconds(4);
 		// Unhit copies vanish after four seconds, but the object named RandomBomb stays.
 		if (timekepper == 0 && gameObject.name != "RandomBomb")
-		{ Object.Destroy(gameObject); }
+		{ Destroy(gameObject); }
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 
 [Serializable]
@@ -14,7 +13,7 @@ public class Red_destroyThisTimed : MonoBehaviour
 	}
 
 	public void Start()
-	{ Object.Destroy(gameObject, destroyTime); }
+	{ Destroy(gameObject, destroyTime); }
 
 	public void Update()
 	{

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Boo.Lang.Runtime;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 
 [Serializable]
@@ -33,7 +32,7 @@ public class StarterDelay : MonoBehaviour
 	{
 		// The start sound plays every second from 0.6 seconds until it is cancelled at ten.
 		InvokeRepeating("player", 0.6f, 1f);
-		plane = UnityEngine.GameObject.Find("plane");
+		plane = GameObject.Find("plane");
 		timer.gameObject.active = true;
 		// The plane's controls stay off during the ten-second hold.
 		ConstantSpeedEnabled = plane.GetComponent<ConstantSpeed>().enabled = false;

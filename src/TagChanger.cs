@@ -34,21 +34,21 @@ public class TagChanger : MonoBehaviour
 			one.tag = "wapi";
 			two.tag = "Untagged";
 			three.tag = "Untagged";
-			StartCoroutine_Auto(Start());
+			StartCoroutine(Start());
 		}
 		else if (choice == 2)
 		{
 			one.tag = "Untagged";
 			two.tag = "wapi";
 			three.tag = "Untagged";
-			StartCoroutine_Auto(Start());
+			StartCoroutine(Start());
 		}
 		else
 		{
 			one.tag = "Untagged";
 			two.tag = "Untagged";
 			three.tag = "wapi";
-			StartCoroutine_Auto(Start());
+			StartCoroutine(Start());
 		}
 	}
 

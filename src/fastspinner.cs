@@ -11,7 +11,6 @@ public class fastspinner : MonoBehaviour
     {
         // Turns 3 degrees about local Y every frame, so spin speed follows frame rate.
         transform.Rotate(0, 3, 0);
-        return;
     }
 
     #endregion

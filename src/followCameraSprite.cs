@@ -22,12 +22,12 @@ public class followCameraSprite : MonoBehaviour
     {
         Vector3 screenPoint = Camera.main.WorldToScreenPoint(FollowingObject.transform.position);
         // Only x and y are copied from the screen point; aspect keeps its own z.
-        Vector3 position = this.aspect.transform.position;
+        Vector3 position = aspect.transform.position;
         position.x = screenPoint.x;
-        this.aspect.transform.position = position;
-        position = this.aspect.transform.position;
+        aspect.transform.position = position;
+        position = aspect.transform.position;
         position.y = screenPoint.y;
-        this.aspect.transform.position = position;
+        aspect.transform.position = position;
     }
 
     #endregion

@@ -35,7 +35,6 @@ public class followWapi : MonoBehaviour
 
     public void Awake()
     {
-        return;
     }
 
     public void Update()
@@ -49,8 +48,6 @@ public class followWapi : MonoBehaviour
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(Player.position - transform.position), Time.deltaTime * Smooth);
             transform.position = Vector3.MoveTowards(transform.position, Player.position, Speed * Time.deltaTime);
         }
-
-        return;
     }
 
     #endregion

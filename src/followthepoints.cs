@@ -41,7 +41,7 @@ public class followthepoints : MonoBehaviour
         // Slerp clamps t to 1, so a damping of 100 snaps straight to the look rotation.
         transform.rotation = Quaternion.Slerp(transform.rotation, lookRotation, rotationDamping);
         // Moves 10 units along local z every frame.
-        this.gameObject.transform.Translate(0, 0, 10);
+        gameObject.transform.Translate(0, 0, 10);
     }
 
     public void OnTriggerEnter(Collider other)
@@ -59,7 +59,6 @@ public class followthepoints : MonoBehaviour
         target = GameObject.Find(RuntimeServices.op_Addition("body", number));
         Quaternion lookRotation = Quaternion.LookRotation(target.transform.position - transform.position);
         transform.rotation = Quaternion.Slerp(transform.rotation, lookRotation, Time.deltaTime * rotationDamping);
-        return;
     }
 
     #endregion

@@ -9,12 +9,10 @@ public class funnyscript : MonoBehaviour
 
     public void Start()
     {
-        return;
     }
 
     public void Update()
     {
-        return;
     }
 
     #endregion

@@ -19,13 +19,11 @@ public class hideobject : MonoBehaviour
     public void hide()
     {
         total.gameObject.active = false;
-        return;
     }
 
     public void show()
     {
         total.gameObject.active = true;
-        return;
     }
 
     #endregion

@@ -19,7 +19,6 @@ public class houseexplode : MonoBehaviour
 
     public void Start()
     {
-        return;
     }
 
     public void OnTriggerEnter(Collider col)
@@ -32,10 +31,9 @@ public class houseexplode : MonoBehaviour
 
         // The explosion spawns where this trigger stands, before the trigger is destroyed.
         Instantiate(bomb, transform.position, transform.rotation);
-        UnityEngine.Object.Destroy(gameObject);
+        Destroy(gameObject);
         // wholehouse stays for two seconds after the hit.
-        UnityEngine.Object.Destroy(wholehouse, 2);
-        return;
+        Destroy(wholehouse, 2);
     }
 
     #endregion

@@ -19,7 +19,6 @@ public class instructions : MonoBehaviour
     {
         // The panel always starts hidden, whatever its state in the scene.
         instruct.gameObject.active = false;
-        return;
     }
 
     /// <summary>
@@ -29,14 +28,12 @@ public class instructions : MonoBehaviour
     {
         sound.Play();
         instruct.gameObject.active = true;
-        return;
     }
 
     public void NOTshow()
     {
         sound.Play();
         instruct.gameObject.active = false;
-        return;
     }
 
     #endregion

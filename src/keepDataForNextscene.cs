@@ -33,7 +33,6 @@ public class keepDataForNextscene : MonoBehaviour
 
     public void Start()
     {
-        return;
     }
 
     /// <summary>
@@ -70,13 +69,11 @@ public class keepDataForNextscene : MonoBehaviour
         }
 
         // If no item is active, passer keeps its old value and no scene loads.
-        return;
     }
 
     public void LoadTerrainPicker()
     {
         Application.LoadLevel("terrainpicker");
-        return;
     }
 
     public void beforehit()
@@ -85,7 +82,6 @@ public class keepDataForNextscene : MonoBehaviour
         loader.gameObject.active = true;
         clicked.Play();
         RecordClickedItem();
-        return;
     }
 
     #endregion

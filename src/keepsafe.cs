@@ -15,14 +15,12 @@ public class keepsafe : MonoBehaviour
 
     public void Start()
     {
-        return;
     }
 
     public void Update()
     {
         // Copies only the position of parent each frame; rotation and scale do not follow.
         gameObject.transform.position = parent.transform.position;
-        return;
     }
 
     #endregion

@@ -10,8 +10,7 @@ public class killControllers : MonoBehaviour
     public void killcontrollers()
     {
         // Destroys this object three seconds after the call, not at once.
-        UnityEngine.Object.Destroy(gameObject, 3);
-        return;
+        Destroy(gameObject, 3);
     }
 
     #endregion

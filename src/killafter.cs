@@ -10,8 +10,7 @@ public class killafter : MonoBehaviour
     public void Start()
     {
         // Every instance removes itself one second after it starts.
-        UnityEngine.Object.Destroy(gameObject, 1);
-        return;
+        Destroy(gameObject, 1);
     }
 
     #endregion

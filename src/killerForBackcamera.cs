@@ -9,12 +9,10 @@ public class killerForBackcamera : MonoBehaviour
 
     public void Start()
     {
-        return;
     }
 
     public void Update()
     {
-        return;
     }
 
     #endregion

@@ -10,7 +10,7 @@ public class killerdiebullet : MonoBehaviour {
 
     public virtual void Start() {
         // Removes the whole object, not just this component, two seconds after Start.
-        UnityEngine.Object.Destroy(this.gameObject, 2);
+        Destroy(gameObject, 2);
     }
 
     public virtual void Update() {

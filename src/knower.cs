@@ -40,7 +40,6 @@ public class knower : MonoBehaviour
     public void Start()
     {
         counter = 0;
-        return;
     }
 
     public void OnGUI()
@@ -57,7 +56,6 @@ public class knower : MonoBehaviour
             movething.follow = gameObject;
             counter = counter + 1;
         }
-        return;
     }
 
     public void Update()
@@ -72,7 +70,7 @@ public class knower : MonoBehaviour
         else
         {
             targerter = false;
-            UnityEngine.Object.Destroy(Radartheobject);
+            Destroy(Radartheobject);
             counter = 0;
         }
         Debug.DrawRay(transform.position, toTarget, Color.green);

@@ -23,8 +23,6 @@ public class letitplay : MonoBehaviour
             exp.Play();
             ready = false;
         }
-
-        return;
     }
 
     #endregion

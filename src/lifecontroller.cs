@@ -45,16 +45,16 @@ public class lifecontroller : MonoBehaviour
         if (mySlider.value > 0)
         {
             slowdown.Play();
-            this.gameObject.transform.localScale = new Vector3(6, 1, 0);
+            gameObject.transform.localScale = new Vector3(6, 1, 0);
             // The slider clamps to its minimum, so with a minimum of 0, a value of 3 minus 5 ends
             // at 0.
             mySlider.value = mySlider.value - 5;
             yield return new WaitForSeconds(1.5f);
-            this.gameObject.transform.localScale = new Vector3(4.194444f, 0.7692f, 0);
+            gameObject.transform.localScale = new Vector3(4.194444f, 0.7692f, 0);
             yield return new WaitForSeconds(1.5f);
-            this.gameObject.transform.localScale = new Vector3(6, 1, 0);
+            gameObject.transform.localScale = new Vector3(6, 1, 0);
             yield return new WaitForSeconds(1.5f);
-            this.gameObject.transform.localScale = new Vector3(4.194444f, 0.7692f, 0);
+            gameObject.transform.localScale = new Vector3(4.194444f, 0.7692f, 0);
         }
         else
         {

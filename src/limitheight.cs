@@ -17,29 +17,29 @@ public class limitheight : MonoBehaviour
     {
         // The clone name picks the spawner: killer31 reports to pathfinder and so on up to
         // killer36 to pathfinder5; other names leave prefab unset.
-        if (this.gameObject.name == "killer31(Clone)")
+        if (gameObject.name == "killer31(Clone)")
         {
             prefab = GameObject.FindWithTag("pathfinder");
         }
-        else if (this.gameObject.name == "killer32(Clone)")
+        else if (gameObject.name == "killer32(Clone)")
         {
             prefab = GameObject.FindWithTag("pathfinder1");
         }
-        else if (this.gameObject.name == "killer33(Clone)")
+        else if (gameObject.name == "killer33(Clone)")
         {
             prefab = GameObject.FindWithTag("pathfinder2");
         }
-        else if (this.gameObject.name == "killer34(Clone)")
+        else if (gameObject.name == "killer34(Clone)")
         {
             prefab = GameObject.FindWithTag("pathfinder3");
         }
-        else if (this.gameObject.name == "killer35(Clone)")
+        else if (gameObject.name == "killer35(Clone)")
         {
             prefab = GameObject.FindWithTag("pathfinder4");
         }
         else
         {
-            if (this.gameObject.name != "killer36(Clone)")
+            if (gameObject.name != "killer36(Clone)")
             {
                 return;
             }
@@ -58,8 +58,7 @@ public class limitheight : MonoBehaviour
         }
 
         prefab.SendMessage("spawn");
-        UnityEngine.Object.Destroy(this.gameObject);
-        return;
+        Destroy(gameObject);
     }
 
     #endregion

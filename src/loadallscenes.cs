@@ -20,23 +20,20 @@ public class loadallscenes : MonoBehaviour
     public void Start()
     {
         // The object persists across scene loads, so the static operations stay reachable.
-        UnityEngine.Object.DontDestroyOnLoad(this);
+        DontDestroyOnLoad(this);
         async2 = Application.LoadLevelAsync("mainscene");
         // mainscene loads in the background but activates only when thirdscene is called.
         async2.allowSceneActivation = false;
-        return;
     }
 
     public void secondscene()
     {
         async.allowSceneActivation = true;
-        return;
     }
 
     public void thirdscene()
     {
         async2.allowSceneActivation = true;
-        return;
     }
 
     #endregion

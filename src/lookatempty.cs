@@ -9,12 +9,10 @@ public class lookatempty : MonoBehaviour
 
     public void Start()
     {
-        return;
     }
 
     public void Update()
     {
-        return;
     }
 
     #endregion

@@ -49,7 +49,6 @@ public class lowertogroundchallange : MonoBehaviour
             slider.value = 20;
             slider.gameObject.active = false;
         }
-        return;
     }
 
     #endregion

@@ -12,7 +12,6 @@ public class menufromterrain : MonoBehaviour
         // menus.menu is static, so this value carries into later scenes.
         menus.menu = 1;
         Debug.Log(RuntimeServices.op_Addition(string.Empty, menus.menu));
-        return;
     }
 
     #endregion

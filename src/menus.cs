@@ -18,7 +18,6 @@ public class menus : MonoBehaviour
 
     public void Start()
     {
-        return;
     }
 
     #endregion

@@ -9,7 +9,6 @@ public class mouseclicker : MonoBehaviour
 
     public void Start()
     {
-        return;
     }
 
     public void Update()
@@ -27,8 +26,6 @@ public class mouseclicker : MonoBehaviour
         {
             Debug.Log(raycastHit.collider.name);
         }
-
-        return;
     }
 
     #endregion

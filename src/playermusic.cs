@@ -17,19 +17,19 @@ public class playermusic : MonoBehaviour {
 	public IEnumerator Start () {
 		newsound = CheckForNewMusic.Othersound;
 		yield return new WaitForSeconds(.5f);
-		newsound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0.5f;
+		newsound.GetComponent<AudioSource>().volume = 0.5f;
 		yield return new WaitForSeconds(.5f);
 
-		newsound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0.4f;
+		newsound.GetComponent<AudioSource>().volume = 0.4f;
 		yield return new WaitForSeconds(.5f);
 
-		newsound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0.3f;
+		newsound.GetComponent<AudioSource>().volume = 0.3f;
 		yield return new WaitForSeconds(.5f);
 
-		newsound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0.2f;
+		newsound.GetComponent<AudioSource>().volume = 0.2f;
 		yield return new WaitForSeconds(.5f);
 
-		newsound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0.1f;
+		newsound.GetComponent<AudioSource>().volume = 0.1f;
 		yield return new WaitForSeconds(.5f);
 		
 		newsound.GetComponent<AudioSource>().volume = 0;
@@ -50,23 +50,23 @@ public class playermusic : MonoBehaviour {
 			yield break;
 		}
 
-		Othersound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0;
+		Othersound.GetComponent<AudioSource>().volume = 0;
 
 		yield return new WaitForSeconds(0.5f);
 
-		Othersound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0.1f;
+		Othersound.GetComponent<AudioSource>().volume = 0.1f;
 		yield return new WaitForSeconds(.5f);
 
-		Othersound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0.2f;
+		Othersound.GetComponent<AudioSource>().volume = 0.2f;
 		yield return new WaitForSeconds(.5f);
 
-		Othersound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0.3f;
+		Othersound.GetComponent<AudioSource>().volume = 0.3f;
 		yield return new WaitForSeconds(.5f);
 
-		Othersound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0.4f;
+		Othersound.GetComponent<AudioSource>().volume = 0.4f;
 		yield return new WaitForSeconds(.5f);
 
-		Othersound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = 0.5f;
+		Othersound.GetComponent<AudioSource>().volume = 0.5f;
 	}
 	
 }

@@ -176,7 +176,6 @@ namespace UnityEngine
 		internal bool awoken, started;
 
 		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartRoutine(this, routine);
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
 		public void StopAllCoroutines() => Engine.StopRoutines(this);
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.Repeat(this, methodName, time, repeatRate);
 		public void CancelInvoke(string methodName) => Engine.CancelRepeat(this, methodName);
